@@ -1,0 +1,7 @@
+namespace Infra.Domain
+{
+	public abstract class Entity<T>
+	{
+		public virtual int Id { get; protected set; }
+	}
+}

@@ -1,0 +1,6 @@
+namespace Infra.Persistence.Interfaces
+{
+	public interface IRepository<T>
+	{
+	}
+}
