@@ -43,8 +43,7 @@ namespace DomainModel.AutoUpdater.Classes
 			if (!NetworkInterface.GetIsNetworkAvailable())
 				return null;
 			
-			IPHostEntry host;
-			host = Dns.GetHostEntry(Dns.GetHostName());
+			IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName());
 			IPAddress ip = host.AddressList.FirstOrDefault(p => p.AddressFamily == AddressFamily.InterNetwork);
 			if (ip != null)
 				return ip.ToString();
